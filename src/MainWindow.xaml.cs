@@ -121,7 +121,7 @@ namespace BranoTra
         {
             this.Title = MppApi.GetApplicationName() ?? "";
 
-            SetMode(_e_window_mode.top, false);
+            SetMode(MppApi.MppApi_IsDebugUI2() ? _e_window_mode.tp : _e_window_mode.top, false);
         }
 
         private void Window_SourceInitialized(object sender, EventArgs e)
@@ -579,7 +579,7 @@ namespace BranoTra
                             else if ((ret <= -1) && (ret >= -18))
                             {
                                 // ダウンロードするファームウェアに異常を検知しました。
-                                MppApi.ShowMessage((int)MppApi._e_GUIDE_MESSAGE.GUIDE_MESSAGE_FAIL_PAIRING, MppApi._e_MessageBoxButton._e_MessageBoxButtonOK, MppApi._e_MessageBoxIcon._e_MessageBoxIconWarning, false, 0, null);
+                                MppApi.ShowMessage((int)MppApi._e_GUIDE_MESSAGE.GUIDE_MESSAGE_INCORRECT_FIRMWARE, MppApi._e_MessageBoxButton._e_MessageBoxButtonOK, MppApi._e_MessageBoxIcon._e_MessageBoxIconWarning, false, 0, null);
                                 SetMode(_e_window_mode.firmware_page2_query_update, false);
                             }
                             else if (ret == (int)MppApi._e_ProdrectorRet.RET_FAILURE_DOWNLOAD)

@@ -431,6 +431,34 @@ namespace BranoTra.Model
 			eShowFileDialogKind_Shortcut,
 			eShowFileDialogKind_ShareProfile,
 		};
+
+		// MppApi_GetShowMessageに渡すメッセージコード
+		public enum _e_GUIDE_MESSAGE
+		{
+			GUIDE_MESSAGE_FAIL_PAIRING_MODE,
+			GUIDE_MESSAGE_FAIL_PAIRING_CONNECTION,
+			GUIDE_MESSAGE_FAIL_PAIRING,
+			GUIDE_MESSAGE_FAIL_UPDATE_PREPARATION,
+			GUIDE_MESSAGE_FAIL_UPDATE,
+			GUIDE_MESSAGE_INCORRECT_FIRMWARE,
+		};
+
+		/// <summary>
+		/// Results of the pairing and firmware-header calls. The -800s are free in ErrorCode, so
+		/// these never equal an engine error code.
+		/// </summary>
+		public enum _e_RaccoonwifiRet
+		{
+			RACCOON_WIFI_RET_FAIL = -801,
+			RACCOON_WIFI_RET_FILE_OPEN_FAIL = -802,
+			RACCOON_WIFI_RET_WRITE_FAIL = -803,
+			RACCOON_WIFI_RET_CONNECT_OPEN_FAIL = -804,
+		};
+
+		public enum _e_ProdrectorRet
+		{
+			RET_FAILURE_DOWNLOAD = -1001,
+		};
 		#endregion 列挙型
 
 		#region DLLプロトタイプ宣言
