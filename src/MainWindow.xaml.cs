@@ -795,12 +795,14 @@ namespace BranoTra
 
         private void Btn_SelectFile_Click(object sender, RoutedEventArgs e)
         {
-            // The dialog writes the chosen path into filePtah even if the header check below then
-            // fails; 4100 is passed through unchanged to MppApi.
-            if (false == MppApi.MppApi_ShowFileDialog(MppApi.eShowFileDialogKind.eShowFileDialogKind_AddrBook, true, 4100, ref filePtah))
+            // The chosen path lands in filePtah even if the header check below then fails; a cancel
+            // keeps the earlier choice. 4100 is passed through unchanged to MppApi.
+            string selectedPath = filePtah;
+            if (false == MppApi.MppApi_ShowFileDialog(MppApi.eShowFileDialogKind.eShowFileDialogKind_AddrBook, true, 4100, ref selectedPath))
             {
                 return;
             }
+            filePtah = selectedPath;
             Core.MppApiProjectorInfo.RACCOON_FW_HEADER raccoonFwheader = new Core.MppApiProjectorInfo.RACCOON_FW_HEADER();
             int nRet = Core.MppApiProjectorInfo.MppApi_FirmwareInfo(filePtah, ref raccoonFwheader);
             // Only a 0 result accepts the file; the version bytes are decoded as ASCII, so any
