@@ -93,7 +93,7 @@ namespace BranoTra
                 //=========================================================
                 // 本体装置 Openあるいは Close
                 #region 【 SUPPORT_TOOL_DEVICE_CHANGE 】
-                case 0x8050:
+                case (int)MppApi._e_CallbackMsg.WM_SUPPORT_TOOL_DEVICE_CHANGE:
                     {
                         MppApi.UI_TRACE(MppApi.LOG_TYPE.LOG_TYPE_CALLBACK_COMMON, MppApi.LOG_LEVEL.LOG_LEVEL_TRACE, "WM_SUPPORT_TOOL_DEVICE_CHANGE");
 
@@ -397,7 +397,8 @@ namespace BranoTra
                     SetNextButtonContent(Properties.Resources.LZD_BTN_RUN_PAIRING);
 
                     // Next ("run pairing") is enabled only while the dongle is detected; the
-                    // 0x8050 device-change callback reruns this check while this page is showing.
+                    // WM_SUPPORT_TOOL_DEVICE_CHANGE callback reruns this check while this page is
+                    // showing.
                     InitBottomGrid(true, _infoDongle.IsFindDevice);
                     break;
 
@@ -576,7 +577,7 @@ namespace BranoTra
                             {
                                 SetMode(_e_window_mode.firmware_page4_exit_update, false);
                             }
-                            else if ((ret <= -1) && (ret >= -18))
+                            else if ((ret <= Core.ErrorCode.ENGINE_ERROR_UNKNOWN) && (ret >= Core.ErrorCode.ENGINE_ERROR_RACCOON_NOT_RESPONSE))
                             {
                                 // ダウンロードするファームウェアに異常を検知しました。
                                 MppApi.ShowMessage((int)MppApi._e_GUIDE_MESSAGE.GUIDE_MESSAGE_INCORRECT_FIRMWARE, MppApi._e_MessageBoxButton._e_MessageBoxButtonOK, MppApi._e_MessageBoxIcon._e_MessageBoxIconWarning, false, 0, null);
@@ -796,9 +797,9 @@ namespace BranoTra
         private void Btn_SelectFile_Click(object sender, RoutedEventArgs e)
         {
             // The chosen path lands in filePtah even if the header check below then fails; a cancel
-            // keeps the earlier choice. 4100 is passed through unchanged to MppApi.
+            // keeps the earlier choice.
             string selectedPath = filePtah;
-            if (false == MppApi.MppApi_ShowFileDialog(MppApi.eShowFileDialogKind.eShowFileDialogKind_AddrBook, true, 4100, ref selectedPath))
+            if (false == MppApi.MppApi_ShowFileDialog(MppApi.eShowFileDialogKind.eShowFileDialogKind_AddrBook, true, MppApi.OFN_FILEMUSTEXIST | MppApi.OFN_HIDEREADONLY, ref selectedPath))
             {
                 return;
             }
@@ -936,7 +937,7 @@ namespace BranoTra
         private void Btn_SelectFileTP_Click(object sender, RoutedEventArgs e)
         {
             string strErrorFilePath = "";
-            if (false == MppApi.MppApi_ShowFileDialog(MppApi.eShowFileDialogKind.eShowFileDialogKind_AddrBook, true, 4100, ref strErrorFilePath))
+            if (false == MppApi.MppApi_ShowFileDialog(MppApi.eShowFileDialogKind.eShowFileDialogKind_AddrBook, true, MppApi.OFN_FILEMUSTEXIST | MppApi.OFN_HIDEREADONLY, ref strErrorFilePath))
             {
                 return;
             }

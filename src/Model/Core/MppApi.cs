@@ -77,13 +77,13 @@ namespace BranoTra.Model.Core
         public struct PROJECTOR_INFO
         {
             public int m_nProjectorID;
-            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 1024)]
+            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = MppApi.BUFF_SIZE_STRING)]
             public string m_strSSID;
-            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 1024)]
+            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = MppApi.BUFF_SIZE_STRING)]
             public string m_strSSIDTransmitter;
             public bool m_bSecurity;
             public bool m_bDefaultPassPhrase;
-            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 1024)]
+            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = MppApi.BUFF_SIZE_STRING)]
             public string m_strProjectorName;
             public IntPtr pThis;
         };
@@ -99,13 +99,13 @@ namespace BranoTra.Model.Core
         /// </summary>
         public struct RACCOON_FW_HEADER
         {
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 64)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = MppApi.RACCOON_LENGTH_FW_HEADER_DEVICENAME)]
             public byte[] m_aryDeviceName;
 
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 8)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = MppApi.RACCOON_LENGTH_FW_HEADER_VERSION)]
             public byte[] m_aryFwVer;
 
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 8)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = MppApi.RACCOON_LENGTH_FW_HEADER_VER_RESERVED)]
             public byte[] m_aryFwVerReserved;
 
             public RACCOON_FW_HEADER_IMAGE_INFO m_stUboot;
@@ -114,9 +114,9 @@ namespace BranoTra.Model.Core
             public RACCOON_FW_HEADER_IMAGE_INFO m_stFit;
             public RACCOON_FW_HEADER_IMAGE_INFO m_stRootfs;
             public RACCOON_FW_HEADER_IMAGE_INFO m_stAppDiskIso;
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 224)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = MppApi.RACCOON_LENGTH_FW_HEADER_RESERVED)]
             public byte[] m_aryReserved;
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 16)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = MppApi.RACCOON_LENGTH_FW_HEADER_MAGIC_WORD)]
             public byte[] m_aryMagicWord;
         };
 
@@ -136,7 +136,7 @@ namespace BranoTra.Model.Core
             /// ByValTStr with no CharSet on this struct defaults to ANSI, so these 12 characters
             /// take 12 bytes here, unlike the Unicode strings in the other structs.
             /// </summary>
-            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 12)]
+            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = MppApi.RACCOON_LENGTH_FW_HEADER_IMAGE_INFO_RESERVED)]
             public string m_strReserved;
         };
 
@@ -183,12 +183,13 @@ namespace BranoTra.Model.Core
 
         /// <summary>
         /// Every wrapper writes into the one shared MppApi.stringBuilder, so calls from more than
-        /// one thread at once can mix their results. The capacity passed is 1024, so the builder
-        /// must hold at least that many characters or the native side could write past its end.
+        /// one thread at once can mix their results. The capacity passed is BUFF_SIZE_STRING, so the
+        /// builder must hold at least that many characters or the native side could write past its
+        /// end.
         /// </summary>
         public static string MppApi_GetLocalizedString(int nID)
         {
-            if (MppApi_GetLocalizedString(nID, MppApi.stringBuilder, 1024) == true)
+            if (MppApi_GetLocalizedString(nID, MppApi.stringBuilder, MppApi.BUFF_SIZE_STRING) == true)
             {
                 return MppApi.stringBuilder.ToString();
             }
@@ -197,7 +198,7 @@ namespace BranoTra.Model.Core
 
         public static string MppApi_GetFormatLocalizedString(int nFormatID, int nID)
         {
-            if (MppApi_GetFormatLocalizedString(nFormatID, nID, MppApi.stringBuilder, 1024) == true)
+            if (MppApi_GetFormatLocalizedString(nFormatID, nID, MppApi.stringBuilder, MppApi.BUFF_SIZE_STRING) == true)
             {
                 return MppApi.stringBuilder.ToString();
             }
@@ -206,7 +207,7 @@ namespace BranoTra.Model.Core
 
         public static string MppApi_GetLanguage()
         {
-            if (MppApi_GetLanguage(MppApi.stringBuilder, 1024) == true)
+            if (MppApi_GetLanguage(MppApi.stringBuilder, MppApi.BUFF_SIZE_STRING) == true)
             {
                 return MppApi.stringBuilder.ToString();
             }
@@ -215,7 +216,7 @@ namespace BranoTra.Model.Core
 
         public static string MppApi_GetVersionInfoString()
         {
-            if (MppApi_GetVersionInfoString(MppApi.stringBuilder, 1024) == true)
+            if (MppApi_GetVersionInfoString(MppApi.stringBuilder, MppApi.BUFF_SIZE_STRING) == true)
             {
                 return MppApi.stringBuilder.ToString();
             }
