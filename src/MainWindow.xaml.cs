@@ -67,7 +67,7 @@ namespace BranoTra
         private ProjectorInfo _infoTargetPJ;
         private DongleInfo _infoDongle = new DongleInfo();
 
-        private string filePtah = string.Empty;
+        private string filePath = string.Empty;
         private string fileFWVer = string.Empty;
 
         private enum _e_RaccoonwifiControlData : int
@@ -567,11 +567,11 @@ namespace BranoTra
                     {
                         if (false == MppApi.MppApi_IsDebugUI())
                         {
-                            // filePtah is read inside the task; it holds the last path the file
+                            // filePath is read inside the task; it holds the last path the file
                             // dialog returned, even if the header check on that file failed.
                             int ret = await Task.Run(() =>
                             {
-                                return Core.MppApiProjectorInfo.MppApi_UpdateFirmware(filePtah);
+                                return Core.MppApiProjectorInfo.MppApi_UpdateFirmware(filePath);
                             });
                             if (0 <= ret)
                             {
@@ -583,7 +583,7 @@ namespace BranoTra
                                 MppApi.ShowMessage((int)MppApi._e_GUIDE_MESSAGE.GUIDE_MESSAGE_INCORRECT_FIRMWARE, MppApi._e_MessageBoxButton._e_MessageBoxButtonOK, MppApi._e_MessageBoxIcon._e_MessageBoxIconWarning, false, 0, null);
                                 SetMode(_e_window_mode.firmware_page2_query_update, false);
                             }
-                            else if (ret == (int)MppApi._e_ProdrectorRet.RET_FAILURE_DOWNLOAD)
+                            else if (ret == (int)MppApi._e_ProjectorRet.RET_FAILURE_DOWNLOAD)
                             {
                                 // ファームウェアのダウンロードに失敗しました。
                                 MppApi.ShowMessage((int)MppApi._e_GUIDE_MESSAGE.GUIDE_MESSAGE_FAIL_UPDATE_PREPARATION, MppApi._e_MessageBoxButton._e_MessageBoxButtonOK, MppApi._e_MessageBoxIcon._e_MessageBoxIconWarning, false, 0, null);
@@ -796,22 +796,22 @@ namespace BranoTra
 
         private void Btn_SelectFile_Click(object sender, RoutedEventArgs e)
         {
-            // The chosen path lands in filePtah even if the header check below then fails; a cancel
+            // The chosen path lands in filePath even if the header check below then fails; a cancel
             // keeps the earlier choice.
-            string selectedPath = filePtah;
+            string selectedPath = filePath;
             if (false == MppApi.MppApi_ShowFileDialog(MppApi.eShowFileDialogKind.eShowFileDialogKind_AddrBook, true, MppApi.OFN_FILEMUSTEXIST | MppApi.OFN_HIDEREADONLY, ref selectedPath))
             {
                 return;
             }
-            filePtah = selectedPath;
+            filePath = selectedPath;
             Core.MppApiProjectorInfo.RACCOON_FW_HEADER raccoonFwheader = new Core.MppApiProjectorInfo.RACCOON_FW_HEADER();
-            int nRet = Core.MppApiProjectorInfo.MppApi_FirmwareInfo(filePtah, ref raccoonFwheader);
+            int nRet = Core.MppApiProjectorInfo.MppApi_FirmwareInfo(filePath, ref raccoonFwheader);
             // Only a 0 result accepts the file; the version bytes are decoded as ASCII, so any
             // zero padding in the header array stays in the string.
             if (nRet == 0)
             {
                 fileFWVer = Encoding.ASCII.GetString(raccoonFwheader.m_aryFwVer);
-                Donglefirmware.Text = filePtah;
+                Donglefirmware.Text = filePath;
                 InitBottomGrid(true, true);
             }
             else
@@ -936,12 +936,12 @@ namespace BranoTra
 
         private void Btn_SelectFileTP_Click(object sender, RoutedEventArgs e)
         {
-            string strErrorFilePath = "";
-            if (false == MppApi.MppApi_ShowFileDialog(MppApi.eShowFileDialogKind.eShowFileDialogKind_AddrBook, true, MppApi.OFN_FILEMUSTEXIST | MppApi.OFN_HIDEREADONLY, ref strErrorFilePath))
+            string strFilePath = "";
+            if (false == MppApi.MppApi_ShowFileDialog(MppApi.eShowFileDialogKind.eShowFileDialogKind_AddrBook, true, MppApi.OFN_FILEMUSTEXIST | MppApi.OFN_HIDEREADONLY, ref strFilePath))
             {
                 return;
             }
-            textFilePathTP.Text = strErrorFilePath;
+            textFilePathTP.Text = strFilePath;
             {
                 Core.MppApiProjectorInfo.RACCOON_FW_HEADER info = new Core.MppApiProjectorInfo.RACCOON_FW_HEADER();
                 if (0 == Core.MppApiProjectorInfo.MppApi_FirmwareInfo(textFilePathTP.Text, ref info))
@@ -963,14 +963,14 @@ namespace BranoTra
         {
             btn_RunTP.IsEnabled = false;
 
-            // Shares filePtah with the wizard's update, so a run from this page replaces the file
+            // Shares filePath with the wizard's update, so a run from this page replaces the file
             // the firmware pages will use.
-            filePtah = textFilePathTP.Text;
+            filePath = textFilePathTP.Text;
             // The result is discarded; only the Run button is disabled during the call, and the
             // window stays enabled.
             await Task.Run(() =>
             {
-                Core.MppApiProjectorInfo.MppApi_UpdateFirmware(filePtah);
+                Core.MppApiProjectorInfo.MppApi_UpdateFirmware(filePath);
             });
 
 

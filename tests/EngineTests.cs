@@ -160,7 +160,7 @@ namespace BranoTra.Tests
         [Fact]
         public void ResultCodes_EachReachTheirOwnBranch()
         {
-            int download = (int)MppApi._e_ProdrectorRet.RET_FAILURE_DOWNLOAD;
+            int download = (int)MppApi._e_ProjectorRet.RET_FAILURE_DOWNLOAD;
             Assert.False(download <= -1 && download >= -18);
             int[] raccoon = (int[])Enum.GetValues(typeof(MppApi._e_RaccoonwifiRet));
             Assert.Equal(raccoon.Length, new HashSet<int>(raccoon).Count);

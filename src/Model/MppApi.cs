@@ -455,7 +455,7 @@ namespace BranoTra.Model
 			RACCOON_WIFI_RET_CONNECT_OPEN_FAIL = -804,
 		};
 
-		public enum _e_ProdrectorRet
+		public enum _e_ProjectorRet
 		{
 			RET_FAILURE_DOWNLOAD = -1001,
 		};
@@ -862,7 +862,7 @@ namespace BranoTra.Model
 		}
 
 		//--------------------------------------------------------------
-		public static int ShowMessage(int nMsgCode, _e_MessageBoxButton button, _e_MessageBoxIcon icon, bool bMutexCheckTitle = false, int nDetailError = 0, System.Windows.Window onwer = null)
+		public static int ShowMessage(int nMsgCode, _e_MessageBoxButton button, _e_MessageBoxIcon icon, bool bMutexCheckTitle = false, int nDetailError = 0, System.Windows.Window owner = null)
 		{
 			// ログ出力
 			UI_TRACE(LOG_TYPE.LOG_TYPE_CALLBACK_COMMON, LOG_LEVEL.LOG_LEVEL_TRACE, "ShowMessage nMsgCode:" + nMsgCode);
@@ -880,10 +880,10 @@ namespace BranoTra.Model
 				return 0;
 			}
 
-			return ShowMessageCore(onwer, ref info);
+			return ShowMessageCore(owner, ref info);
 		}
 
-		public static int ShowEngineErrorMessage(int nErrCode, ref bool pbEnd, int nDetailError = 0, System.Windows.Window onwer = null)
+		public static int ShowEngineErrorMessage(int nErrCode, ref bool pbEnd, int nDetailError = 0, System.Windows.Window owner = null)
 		{
 			// ログ出力
 			UI_TRACE(LOG_TYPE.LOG_TYPE_CALLBACK_COMMON, LOG_LEVEL.LOG_LEVEL_TRACE, "ShowEngineErrorMessage nErrCode:" + nErrCode);
@@ -899,13 +899,13 @@ namespace BranoTra.Model
 
 			if (bIsNonShow != true)
 			{
-				return ShowMessageCore(onwer, ref info);
+				return ShowMessageCore(owner, ref info);
 			}
 			// A suppressed message also returns 0, the same value as an OK result.
 			return 0;
 		}
 
-		public static int ShowFormatMessageNumber(int nMsgFormatCode, int nNum, _e_MessageBoxButton button, _e_MessageBoxIcon icon, bool bMutexCheckTitle = false, System.Windows.Window onwer = null)
+		public static int ShowFormatMessageNumber(int nMsgFormatCode, int nNum, _e_MessageBoxButton button, _e_MessageBoxIcon icon, bool bMutexCheckTitle = false, System.Windows.Window owner = null)
 		{
 			// ログ出力
 			UI_TRACE(LOG_TYPE.LOG_TYPE_CALLBACK_COMMON, LOG_LEVEL.LOG_LEVEL_TRACE, "ShowFormatMessageNumber nMsgFormatCode:" + nMsgFormatCode);
@@ -918,10 +918,10 @@ namespace BranoTra.Model
 
 			// Unlike ShowMessage, an empty title and text are not checked, so an empty box can be
 			// shown.
-			return ShowMessageCore(onwer, ref info);
+			return ShowMessageCore(owner, ref info);
 		}
 
-		public static int ShowFormatMessage(int nMsgFormatCode, string lpszStr1, _e_MessageBoxButton button, _e_MessageBoxIcon icon, bool bMutexCheckTitle = false, System.Windows.Window onwer = null)
+		public static int ShowFormatMessage(int nMsgFormatCode, string lpszStr1, _e_MessageBoxButton button, _e_MessageBoxIcon icon, bool bMutexCheckTitle = false, System.Windows.Window owner = null)
 		{
 			// ログ出力
 			UI_TRACE(LOG_TYPE.LOG_TYPE_CALLBACK_COMMON, LOG_LEVEL.LOG_LEVEL_TRACE, "ShowFormatMessage nMsgFormatCode:" + nMsgFormatCode);
@@ -932,7 +932,7 @@ namespace BranoTra.Model
 			info.nIcon = (int)icon;
 			MppApi_GetShowFormatMessage(ref info, nMsgFormatCode, lpszStr1, bMutexCheckTitle);
 
-			return ShowMessageCore(onwer, ref info);
+			return ShowMessageCore(owner, ref info);
 		}
 
 		//--------------------------------------------------------------

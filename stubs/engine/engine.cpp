@@ -26,7 +26,7 @@
 
 #define API extern "C"
 
-// ErrorCode.cs, MppApi._e_RaccoonwifiRet and MppApi._e_ProdrectorRet
+// ErrorCode.cs, MppApi._e_RaccoonwifiRet and MppApi._e_ProjectorRet
 const int32_t ENGINE_ERROR_OUTOF_INDEX = -4;
 const int32_t ENGINE_ERROR_FILE_NOT_FOUND = -12;
 const int32_t ENGINE_ERROR_NIC_NOT_FOUND = -201;
